@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-public enum PhaseType {Init, Prologue, Title, Title_Settings, Title_Prologue, TouchStart, InGame, InGame_Star, InGame_Teo, InGame_TeoName, InGame_Shop1, InGame_Shop2, Shop_Item_Unlock, Shop_Item_Buy, Shop_IAP, InGame_Quest, InGame_Proceed, Schedule_Animation, InGame_MoonChange, InGame_AddCard, InGame_Class_Change, InGame_Settings, Ending_Phase_1, Ending_Phase_2, Ending_Phase_3, Ending_Phase_4, Ending_Phase_5, Ending_Phase_6, Gallery, Credits }
 public class Main : MonoBehaviour {
 
     public  const int                      C_ScheduleCount = 6;

@@ -214,14 +214,15 @@ class User {
             GoldValue = 0;
 
         // The multiplier ranges from 0.0001 to 0.9999. For example, 100 with 0.3 gives Key 333 and
-        // a remainder of about 0.1.
+        // a remainder of about 0.1. The product is taken in double so the remainder is exact and
+        // the halves add back to the value itself.
         Value[index[2]] = UnityEngine.Random.Range(1, 10000) * 0.0001f;
         Key[index[0]] = Mathf.FloorToInt(GoldValue / Value[index[2]]);
-        Value[index[3]] = GoldValue - Key[index[0]] * Value[index[2]];
+        Value[index[3]] = (float)(GoldValue - (double)Key[index[0]] * Value[index[2]]);
 
         Value[index[4]] = UnityEngine.Random.Range(1, 10000) * 0.0001f;
         Key[index[1]] = Mathf.FloorToInt(GoldValue / Value[index[4]]);
-        Value[index[5]] = GoldValue - Key[index[1]] * Value[index[4]];
+        Value[index[5]] = (float)(GoldValue - (double)Key[index[1]] * Value[index[4]]);
 
         return GoldValue;
     }
