@@ -76,6 +76,7 @@ public class Main : MonoBehaviour {
     public static SpriteRenderer[]         Shop_Gem = new SpriteRenderer[3];
     public static UnityEngine.UI.Text[]    Shop_GemText = new UnityEngine.UI.Text[3];
     public static UnityEngine.UI.Text[]    Shop_GemPrice = new UnityEngine.UI.Text[3];
+    public static SpriteRenderer           Shop_Restore;
 
     public static SpriteRenderer[]         Shop_List = new SpriteRenderer[21];
     public static SpriteRenderer[]         Shop_Item = new SpriteRenderer[21];
@@ -295,6 +296,9 @@ public class Main : MonoBehaviour {
             break;
         case PhaseType.Ending_Phase_6:
             Phases.Ending_Phase_6 ();
+            break;
+        case PhaseType.Ending_Frog:
+            Phases.Ending_Frog ();
             break;
 
 

@@ -35,7 +35,7 @@ class Res {
 	public static Sprite[]		Shop_Gold = new Sprite[3];
 	public static Sprite[]		Shop_Gem = new Sprite[3];
 	public static Sprite[]		Shop_Item = new Sprite[21];
-	public static Sprite		Shop_List, Lock, Gold, Gem;
+	public static Sprite		Shop_List, Lock, Gold, Gem, Button_Restore;
 
 	//Quest
 	public static Sprite		Quest_List;
@@ -127,6 +127,7 @@ class Res {
 		Lock				= Resources.Load<Sprite>("Images/Shop/Lock");
 		Gold				= Resources.Load<Sprite>("Images/Shop/Gold");
 		Gem					= Resources.Load<Sprite>("Images/Shop/Gem");
+		Button_Restore		= Resources.Load<Sprite>("Images/Shop/Button_Restore");
 
 		Quest_List			= Resources.Load<Sprite>("Images/Quest/Quest_List");
 

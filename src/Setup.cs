@@ -626,6 +626,9 @@ class Setup {
 				Main.Shop_GemPrice[i].transform.SetParent(Main.Shop_Gem[i].transform);
 				Main.Shop_GemPrice[i].transform.localPosition		= new Vector3(0.0f, -0.63f, -0.1f);
 			}
+			// Restores purchases made before, through the store.
+			Set(ref Main.Shop_Restore,		Res.Button_Restore,		ref Main.Body_Shop);
+			Main.Shop_Restore.gameObject.AddComponent<PolygonCollider2D>().name = "Restore";
 			for (int i=0; i < Main.Shop_List.Length; ++i) {
 				Set(ref Main.Shop_List[i],		Res.Shop_List,			ref Main.Body_Shop);
 				// The list rows are stacked 2.1 apart downward, on the Items layer. Cam.Items
@@ -705,6 +708,10 @@ class Setup {
 				Main.Shop_GemPrice[i].enabled						= false;
 			}
 		}
+
+		Main.Shop_Restore.transform.position						= new Vector3(0.0f, -2.3f, -2.0f);
+		Main.Shop_Restore.GetComponent<PolygonCollider2D>().enabled	= Show;
+		Main.Shop_Restore.enabled									= Show;
 
 		// The item camera is always turned off here. The pack screen uses only the main camera.
 		Cam.Items.enabled											= false;

@@ -28,6 +28,17 @@ public class Host {
 		Engine.Frame();
 	}
 
+	/// <summary>The enabled camera that draws the component's layer and has its centre in view.</summary>
+	static Camera Viewer(Component c) {
+		foreach (Camera cam in Object.FindObjectsOfType<Camera>().Where(k => k.enabled && (k.cullingMask & (1 << c.gameObject.layer)) != 0).OrderByDescending(k => k.depth)) {
+			Vector3 s = cam.WorldToScreenPoint(c.transform.position);
+			if (s.x >= cam.rect.x * Screen.width && s.x <= (cam.rect.x + cam.rect.width) * Screen.width
+				&& s.y >= cam.rect.y * Screen.height && s.y <= (cam.rect.y + cam.rect.height) * Screen.height)
+				return cam;
+		}
+		return null;
+	}
+
 	public void Wait(float seconds) {
 		for (int i = 0; i < Mathf.RoundToInt(seconds / Engine.FrameTime); i++)
 			Engine.Frame();
@@ -45,12 +56,14 @@ public class Host {
 		Engine.Frame();
 	}
 
-	/// <summary>Taps the centre of the enabled collider named NAME, through the camera that draws it.</summary>
+	/// <summary>
+	/// Taps the centre of the enabled collider named NAME, through the camera that draws it there.
+	/// </summary>
 	public bool Tap(string name) {
 		Collider2D col = Object.FindObjectsOfType<Collider2D>()
-			.FirstOrDefault(c => c.enabled && c.name == name && Engine.CameraFor(c.gameObject.layer) != null);
+			.FirstOrDefault(c => c.enabled && c.name == name && Viewer(c) != null);
 		if (col == null) return false;
-		Vector2 screen = Engine.CameraFor(col.gameObject.layer).WorldToScreenPoint(col.transform.position);
+		Vector2 screen = Viewer(col).WorldToScreenPoint(col.transform.position);
 		Touch(screen, screen);
 		return true;
 	}
@@ -90,7 +103,7 @@ public class Host {
 		StringBuilder sb = new StringBuilder();
 		sb.Append("phase: ").Append(Main.phase).Append('\n');
 		foreach (Text t in Object.FindObjectsOfType<Text>())
-			if (t.enabled && !string.IsNullOrEmpty(t.text) && Engine.CameraFor(t.gameObject.layer) != null)
+			if (t.enabled && !string.IsNullOrEmpty(t.text) && Viewer(t) != null)
 				sb.Append("text: ").Append(t.text.Replace("\n", " / ")).Append('\n');
 		if (Main.MsgTimer > 0.0f)
 			sb.Append("message: ").Append(Main.MsgText.Replace("\n", " / ")).Append('\n');
@@ -98,7 +111,7 @@ public class Host {
 			sb.Append("keyboard: ").Append(TouchScreenKeyboard.current.text).Append('\n');
 		sb.Append("banner: ").Append(AdMobHandler.bannerView == null ? "none" : AdMobHandler.bannerView.Shown ? "shown" : "hidden").Append('\n');
 		string[] names = Object.FindObjectsOfType<Collider2D>()
-			.Where(c => c.enabled && Engine.CameraFor(c.gameObject.layer) != null).Select(c => c.name).Distinct().ToArray();
+			.Where(c => c.enabled && Viewer(c) != null).Select(c => c.name).Distinct().ToArray();
 		sb.Append("tap: ").Append(string.Join(", ", names)).Append('\n');
 		return sb.ToString();
 	}

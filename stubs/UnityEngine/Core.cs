@@ -207,11 +207,5 @@ namespace UnityEngine {
 				behaviours.Remove(comp as MonoBehaviour);
 			}
 		}
-
-		/// <summary>Whether an enabled camera draws this layer.</summary>
-		public static Camera CameraFor(int layer) {
-			return Object.FindObjectsOfType<Camera>().Where(c => c.enabled && (c.cullingMask & (1 << layer)) != 0)
-				.OrderByDescending(c => c.depth).FirstOrDefault();
-		}
 	}
 }

@@ -49,4 +49,19 @@ static class Play {
 		host.TapAt(0, 0);
 		return host;
 	}
+
+	/// <summary>Runs up to the given seconds until the phase is reached; true when it is.</summary>
+	public static bool WaitFor(Host host, PhaseType phase, float seconds = 120) {
+		for (float t = 0; t < seconds && Main.phase != phase; t += 0.5f) host.Wait(0.5f);
+		return Main.phase == phase;
+	}
+
+	/// <summary>Chooses cards 0 to 5 and runs the schedule to the next phase that waits.</summary>
+	public static void Month(Host host) {
+		for (int i = 0; i < 6; i++) host.Tap("Card_" + i);
+		host.Tap("Yes");
+		for (float t = 0; t < 120 && (Main.phase == PhaseType.Schedule_Animation || Main.phase == PhaseType.InGame_MoonChange
+			|| Main.phase == PhaseType.InGame_AddCard || Main.phase == PhaseType.InGame_Class_Change); t += 0.5f)
+			host.Wait(0.5f);
+	}
 }
