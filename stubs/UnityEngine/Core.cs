@@ -25,7 +25,6 @@ namespace UnityEngine {
 	public sealed class GameObject : Object {
 		public int layer;
 		public string tag = "Untagged";
-		bool active = true;
 		public Transform transform { get; private set; }
 		internal readonly List<Component> components = new List<Component>();
 
@@ -40,9 +39,7 @@ namespace UnityEngine {
 		}
 
 		public GameObject gameObject { get { return this; } }
-		public bool activeSelf { get { return active; } }
-		public bool activeInHierarchy { get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-		public void SetActive(bool value) { active = value; }
+		public bool activeInHierarchy { get { return !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public T AddComponent<T>() where T : Component, new() {
 			T c = new T();
@@ -88,7 +85,7 @@ namespace UnityEngine {
 		public Vector3 localScale = Vector3.one;
 		public Vector3 eulerAngles;
 
-		public Transform parent { get { return _parent; } set { SetParent(value); } }
+		public Transform parent { get { return _parent; } }
 
 		public Vector3 lossyScale {
 			get { return _parent == null ? localScale : Vector3.Scale(_parent.lossyScale, localScale); }
@@ -121,7 +118,6 @@ namespace UnityEngine {
 
 	public static class Time {
 		public static float deltaTime;
-		public static float time;
 	}
 
 	public static class Debug {
@@ -145,7 +141,7 @@ namespace UnityEngine {
 			Objects.Clear(); Coroutines.Clear(); behaviours.Clear(); pendingStart.Clear();
 			LayerNames.Clear(); GuiLabels.Clear();
 			Input.touches.Clear();
-			Time.time = 0f; Time.deltaTime = 0f;
+			Time.deltaTime = 0f;
 			TouchScreenKeyboard.current = null;
 		}
 
@@ -171,7 +167,6 @@ namespace UnityEngine {
 		/// <summary>One frame: pending Starts, every Update, coroutines, every OnGUI, audio time.</summary>
 		public static void Frame() {
 			Time.deltaTime = FrameTime;
-			Time.time += FrameTime;
 			MonoBehaviour[] starting = pendingStart.ToArray();
 			pendingStart.Clear();
 			foreach (MonoBehaviour mb in starting)

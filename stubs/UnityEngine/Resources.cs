@@ -9,7 +9,6 @@ using System.Linq;
 namespace UnityEngine {
 	public class ResourceRequest {
 		public Object asset { get; internal set; }
-		public bool isDone { get { return true; } }
 	}
 
 	public static class Resources {
