@@ -203,12 +203,13 @@ class Phases {
 			&& IO.Origin.y >= cam.rect.y * Screen.height && IO.Origin.y <= (cam.rect.y + cam.rect.height) * Screen.height;
 	}
 
-	// Moves a list's camera with the finger, within top and bottom.
-	static void Scroll(Camera cam, float top, float bottom) {
-		if (!IO.Touched || IO.Began) return;
+	// Moves a list's camera with the finger, within top and bottom; true while it does.
+	static bool Scroll(Camera cam, float top, float bottom) {
+		if (!IO.Touched || IO.Began) return false;
 		Vector3 pos = cam.transform.position;
 		pos.y = Mathf.Clamp(pos.y - IO.Delta_pos.y, bottom, top);
 		cam.transform.position = pos;
+		return true;
 	}
 
 	/// <summary>
@@ -335,8 +336,9 @@ class Phases {
 	/// outside the list closes the shop.
 	/// </summary>
 	public static void InGame_Shop2() {
-		Scroll(Cam.Items, -1.85f, -40.0f);
-		Func.Shop2();
+		// Fills the rows that scroll into view.
+		if (Scroll(Cam.Items, -1.85f, -40.0f))
+			Func.Shop2();
 		if (!Tapped()) return;
 		if (!InView(Cam.Items)) {
 			Setup.Shop2(false);
