@@ -74,8 +74,9 @@ class Quest {
 	}
 
 	/// <summary>
-	/// Completes every quest whose condition holds now, saves when one was newly completed, and
-	/// sets Notification while a completed quest's reward waits.
+	/// Completes every quest whose condition holds now and sets Notification while a completed
+	/// quest's reward waits. It saves then, so a quest completed here or by its own screen (6, 9)
+	/// is in the save.
 	/// </summary>
 	public static void Check() {
 		bool[] done = new bool[Count];
@@ -107,17 +108,14 @@ class Quest {
 		done[61] = endings >= 36;
 		done[62] = User.Teo_Class >= 7;
 
-		bool changed = false;
 		Notification = false;
 		for (int q = 0; q < Count; q++) {
-			if (done[q] && !User.QuestComplete[q]) {
+			if (done[q])
 				User.QuestComplete[q] = true;
-				changed = true;
-			}
 			if (User.QuestComplete[q] && !User.QuestReward[q])
 				Notification = true;
 		}
-		if (changed)
+		if (Notification)
 			User.Save();
 		if (Main.Notification != null)
 			Main.Notification.enabled = Notification;

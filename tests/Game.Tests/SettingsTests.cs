@@ -106,7 +106,8 @@ public class SettingsTests {
 
 	[Fact]
 	public void TheCreditsGameTurnsWrongPairsBackAndCompletesQuest9() {
-		Host host = Play.Room();
+		string save = Play.NewSave();
+		Host host = Play.Room(save);
 		host.Tap("Menu 2");
 		host.Tap("Credits");
 		Assert.Equal(PhaseType.Credits, Main.phase);
@@ -128,9 +129,10 @@ public class SettingsTests {
 			}
 		}
 		Assert.All(up, Assert.True);
-		Assert.True(User.QuestComplete[9]);
 		host.Tap("Home______");
 		Assert.True(Play.WaitFor(host, PhaseType.InGame_Settings, 5));
+		Play.Start(save);
+		Assert.True(User.QuestComplete[9]);
 	}
 
 	[Fact]
