@@ -457,7 +457,8 @@ class Phases {
 
 	/// <summary>
 	/// Runs the six actions one after another, then pays the month's income and turns the moon,
-	/// which may change the class; a class of 20 or more is an ending.
+	/// which may change the class; a class of 20 or more is an ending. An ending is not saved: the
+	/// save keeps the month before it until the new devil starts.
 	/// </summary>
 	public static void Schedule_Anim() {
 		if (Main.ScheduleCount < Main.C_ScheduleCount) {
@@ -472,7 +473,8 @@ class Phases {
 		User.Gold(income);
 		Main.MsgText = TextData.GetIncome[User.Language].Replace("#GOLD#", income.ToString());
 		Main.MsgTimer = 3.0f;
-		User.Save();
+		if (User.Teo_Class < 20)
+			User.Save();
 		Func.Phase(User.Teo_Class >= 20 ? PhaseType.Ending_Phase_1 : PhaseType.InGame_MoonChange);
 	}
 

@@ -14,13 +14,20 @@ public class EndingTests {
 		return User.Teo_Class - 20;
 	}
 
-	[Fact]
-	public void AStageTwoDevilsThirdMoonEndsAndANewDevilStarts() {
-		string save = Play.NewSave();
+	// A saved stage-two devil at its third moon, whose next month ends in an ending.
+	static Host BeforeAnEnding(string save) {
 		Host host = Play.Room(save);
 		User.Teo_Class = 7;
 		User.Moon_Phase = 2;
 		User.Teo_Name = "DEVILO";
+		User.Save();
+		return host;
+	}
+
+	[Fact]
+	public void AStageTwoDevilsThirdMoonEndsAndANewDevilStarts() {
+		string save = Play.NewSave();
+		Host host = BeforeAnEnding(save);
 		User.Item[3] = 2;
 		Play.Month(host);
 		Assert.Equal(PhaseType.Ending_Phase_1, Main.phase);
@@ -49,6 +56,18 @@ public class EndingTests {
 		for (int i = 0; i < 6; i++) host.Tap("Card_" + i);
 		host.Tap("Yes");
 		Assert.True(ActAnimation.Skip.enabled);
+	}
+
+	[Fact]
+	public void AQuitDuringAnEndingLeavesTheMonthBeforeItInTheSave() {
+		string save = Play.NewSave();
+		Host host = BeforeAnEnding(save);
+		Play.Month(host);
+		Assert.True(Play.WaitFor(host, PhaseType.Ending_Phase_4, 30));
+		Play.Room(save);
+		Assert.Equal(PhaseType.InGame, Main.phase);
+		Assert.Equal(7, User.Teo_Class);
+		Assert.Equal(2, User.Moon_Phase);
 	}
 
 	[Fact]
