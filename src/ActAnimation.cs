@@ -80,10 +80,10 @@ class ActAnimation : MonoBehaviour
         // 行動画像パターンロード
         if (phase == 0)
         {
-            // Rolls a 5% chance of the special ending each time an action starts, only when stat 3
-            // is above 149 and stat 1 is below 51; once set, nothing in this class clears the
-            // flag.
-            if (User.Teo_Param[3] > 149 && User.Teo_Param[1] < 51 && Random.Range(0, 100) < 5)
+            // Rolls a 5% chance of the special ending each time action 7, the only one with the
+            // ending's frames, starts, only when stat 3 is above 149 and stat 1 is below 51; once
+            // set, nothing in this class clears the flag.
+            if (ActNo == 7 && User.Teo_Param[3] > 149 && User.Teo_Param[1] < 51 && Random.Range(0, 100) < 5)
             {
                 FrogEnding = true;
                 User.QuestComplete[6] = true;
@@ -357,9 +357,9 @@ class ActAnimation : MonoBehaviour
             // 表示変更
             color_blue.a = Mathf.Abs(Mathf.Sin(timer_anim * 2f * Mathf.PI));
             color_red.a = color_blue.a;
-            Anim_ParamUp.color = color_blue;
+            Anim_ParamUp.color = color_red;
             Anim_ParamUpShadow.color = color_shadow;
-            Anim_ParamDown.color = color_red;
+            Anim_ParamDown.color = color_blue;
             Anim_ParamDownShadow.color = color_shadow;
 
             // 移動変更

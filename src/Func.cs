@@ -224,7 +224,6 @@ internal class Func : MonoBehaviour
 		Vector3 WalkPos;
 		Vector3 WalkScale;
 		
-		Main.Teo_Timer -= Time.deltaTime*Main.Teo_WalkSpeed;
 		WalkScale = Vector3.one;
 		WalkPos = Main.Teo.transform.position;
 		if (Main.Teo.flipX) {

@@ -28,7 +28,7 @@ public class IO {
             Ended = false;
             MultiTouched = true;
 
-            if (Distance > 0) Distance_Delta = (Input.GetTouch(0).position - Input.GetTouch(1).position).magnitude - Distance;
+            if (Distance > 0 && Input.GetTouch(1).phase != TouchPhase.Began) Distance_Delta = (Input.GetTouch(0).position - Input.GetTouch(1).position).magnitude - Distance;
             Distance = (Input.GetTouch(0).position - Input.GetTouch(1).position).magnitude;
         }
         else
@@ -135,7 +135,7 @@ public class IO {
         }
         else
         {
-            if (Mathf.Abs(targetPos.x - SR.transform.position.x) > (float)SR.sprite.texture.width / SR.sprite.pixelsPerUnit * 0.5f || Mathf.Abs(targetPos.y - SR.transform.position.y) > (float)SR.sprite.texture.height / SR.sprite.pixelsPerUnit * 0.5f) { return false; }
+            if (Mathf.Abs(targetPos.x - SR.transform.position.x) > (float)SR.sprite.rect.width / SR.sprite.pixelsPerUnit * 0.5f || Mathf.Abs(targetPos.y - SR.transform.position.y) > (float)SR.sprite.rect.height / SR.sprite.pixelsPerUnit * 0.5f) { return false; }
         }
         return true;
     }

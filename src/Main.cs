@@ -134,7 +134,8 @@ public class Main : MonoBehaviour {
     {
         if (MsgTimer > 0 && phase != PhaseType.Init)
         {
-            MsgTimer -= Time.deltaTime;
+            // OnGUI runs for every GUI event; the message fades once a frame, on the repaint.
+            if (Event.current.type == EventType.Repaint) MsgTimer -= Time.deltaTime;
 
             TextGenerator tGen = new TextGenerator();
             TextGenerationSettings genSettings;
@@ -184,6 +185,8 @@ public class Main : MonoBehaviour {
             else
                 style.alignment = TextAnchor.MiddleCenter;
             GUI.Label(new Rect(posx + fontSize * 0.5f, posy + fontSize * 0.5f, wid - fontSize, hei - fontSize), MsgText, style);
+            Destroy(texture);
+            Destroy(texture2);
         }
     }
 

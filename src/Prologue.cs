@@ -1187,6 +1187,7 @@ public class Prologue : MonoBehaviour//-----------------------------------------
 		else if (timer > 3.5f)
 		{
 			SceneReady = false;
+			timer = 0f;
 			phase = 50;
 		}
 	}

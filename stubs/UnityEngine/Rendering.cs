@@ -30,6 +30,8 @@ namespace UnityEngine {
 	public class Sprite : Object {
 		public Texture2D texture { get; internal set; }
 		public float pixelsPerUnit { get; internal set; }
+		// No atlas here: a sprite covers its whole texture.
+		public Rect rect { get { return new Rect(0, 0, texture.width, texture.height); } }
 		internal Vector2 size { get { return new Vector2(texture.width / pixelsPerUnit, texture.height / pixelsPerUnit); } }
 	}
 
@@ -133,6 +135,14 @@ namespace UnityEngine {
 		public Font font;
 		public TextAnchor alignment;
 		public GUIStyleState normal = new GUIStyleState();
+	}
+
+	public enum EventType { Repaint = 7 }
+
+	// The engine calls OnGUI once a frame, as the repaint.
+	public class Event {
+		public static Event current = new Event();
+		public EventType type { get { return EventType.Repaint; } }
 	}
 
 	public static class GUI {

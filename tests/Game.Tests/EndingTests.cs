@@ -96,15 +96,21 @@ public class EndingTests {
 		for (int seed = 0; seed < 200; seed++) {
 			UnityEngine.Random.InitState(seed);
 			ActAnimation.phase = 0;
-			ActAnimation._update(0);
+			ActAnimation._update(7);
 		}
 		Assert.False(ActAnimation.FrogEnding);
 		User.Teo_Param[3] = 150;
 		User.Teo_Param[1] = 50;
-		for (int seed = 0; seed < 200 && !ActAnimation.FrogEnding; seed++) {
+		for (int seed = 0; seed < 200; seed++) {
 			UnityEngine.Random.InitState(seed);
 			ActAnimation.phase = 0;
 			ActAnimation._update(0);
+		}
+		Assert.False(ActAnimation.FrogEnding);
+		for (int seed = 0; seed < 200 && !ActAnimation.FrogEnding; seed++) {
+			UnityEngine.Random.InitState(seed);
+			ActAnimation.phase = 0;
+			ActAnimation._update(7);
 		}
 		Assert.True(ActAnimation.FrogEnding);
 		Assert.True(User.QuestComplete[6]);

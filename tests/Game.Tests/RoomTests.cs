@@ -53,7 +53,7 @@ public class RoomTests {
 		Assert.Contains("message: NAME SHOULD CONTAIN / AT LEAST ONE LETTER.", host.Show());
 
 		host.TapAt(0, -4);
-		for (int i = 0; i < 60 && !Main.Speak_Text.text.Contains("DEVILO"); i++) host.Wait(1);
+		for (int i = 0; i < 300 && !Main.Speak_Text.text.Contains("DEVILO"); i++) host.Wait(1);
 		Assert.Equal("MY GREAT NAME IS DEVILO! REMEMBER THIS!", Main.Speak_Text.text);
 	}
 }

@@ -15,6 +15,13 @@ public class StartTests {
 		host.Wait(30);
 		Assert.Equal(PhaseType.Title, Main.phase);
 		Assert.Contains("Prologue\tstring\tTrue", File.ReadAllLines(save));
+
+		// The last panel fades out over a second.
+		host = Play.Start();
+		while (Prologue.phase != 50) host.Wait(Engine.FrameTime);
+		host.Wait(0.5f);
+		Assert.Equal(50, Prologue.phase);
+		Assert.InRange(Prologue.Cut[0].color.a, 0.4f, 0.6f);
 	}
 
 	[Fact]
