@@ -18,7 +18,7 @@ public class StartTests {
 
 		// The last panel fades out over a second.
 		host = Play.Start();
-		while (Prologue.phase != 50) host.Wait(Engine.FrameTime);
+		for (int i = 0; i < 3000 && Prologue.phase != 50; i++) host.Wait(Engine.FrameTime);
 		host.Wait(0.5f);
 		Assert.Equal(50, Prologue.phase);
 		Assert.InRange(Prologue.Cut[0].color.a, 0.4f, 0.6f);
