@@ -61,7 +61,7 @@ class ActAnimation : MonoBehaviour
             else
             {
                 GameObject go = new GameObject();
-                go.layer = (int)Layer.Main;
+                go.layer = Layer.Main;
                 GetMoney GM = go.AddComponent<GetMoney>();
                 GM.Assign(Cam.Main.ScreenToWorldPoint(IO.Origin));
                 Main.SFX_GetCoin.Stop();

@@ -13,8 +13,8 @@ class Cam {
 
         Title.transform.position = vec;
         Title.depth = 0;
-        Title.cullingMask = 1<<(int)Layer.Title;
-        Title.gameObject.layer = (int)Layer.Title;
+        Title.cullingMask = 1<<Layer.Title;
+        Title.gameObject.layer = Layer.Title;
         Title.clearFlags = CameraClearFlags.Skybox;
         
         Title.orthographic = true;
@@ -37,8 +37,8 @@ class Cam {
         Main = Camera.main;
         Main.transform.position = vec;
         Main.depth = 0;
-        Main.cullingMask = 1<<(int)Layer.Main;
-        Main.gameObject.layer = (int)Layer.Main;        
+        Main.cullingMask = 1<<Layer.Main;
+        Main.gameObject.layer = Layer.Main;        
         Main.clearFlags = CameraClearFlags.Skybox;        
         Main.backgroundColor = Color.white; 
         Main.orthographic = true;
@@ -54,8 +54,8 @@ class Cam {
 
         Items.transform.position = vec;
         Items.depth = 1;
-        Items.cullingMask = 1<<(int)Layer.Items;
-        Items.gameObject.layer = (int)Layer.Items;
+        Items.cullingMask = 1<<Layer.Items;
+        Items.gameObject.layer = Layer.Items;
         // With no clearing, this camera draws over the Main image, which is at depth 0.
         Items.clearFlags = CameraClearFlags.Nothing;
 
@@ -88,8 +88,8 @@ class Cam {
 
         Quest.transform.position = vec;
         Quest.depth = 1;
-        Quest.cullingMask = 1<<(int)Layer.Quest;
-        Quest.gameObject.layer = (int)Layer.Quest;
+        Quest.cullingMask = 1<<Layer.Quest;
+        Quest.gameObject.layer = Layer.Quest;
 
         Quest.clearFlags = CameraClearFlags.Nothing;
 
@@ -115,8 +115,8 @@ class Cam {
 
         Cards.transform.position = vec;
         Cards.depth = 2;
-        Cards.cullingMask = 1<<(int)Layer.Cards;
-        Cards.gameObject.layer = (int)Layer.Cards;
+        Cards.cullingMask = 1<<Layer.Cards;
+        Cards.gameObject.layer = Layer.Cards;
 
         Cards.clearFlags = CameraClearFlags.Nothing;
 

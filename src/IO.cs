@@ -135,7 +135,7 @@ public class IO {
         }
         else
         {
-            if (Mathf.Abs(targetPos.x - SR.transform.position.x) > (float)SR.sprite.rect.width / SR.sprite.pixelsPerUnit * 0.5f || Mathf.Abs(targetPos.y - SR.transform.position.y) > (float)SR.sprite.rect.height / SR.sprite.pixelsPerUnit * 0.5f) { return false; }
+            if (Mathf.Abs(targetPos.x - SR.transform.position.x) > SR.sprite.rect.width / SR.sprite.pixelsPerUnit * 0.5f || Mathf.Abs(targetPos.y - SR.transform.position.y) > SR.sprite.rect.height / SR.sprite.pixelsPerUnit * 0.5f) { return false; }
         }
         return true;
     }

@@ -75,25 +75,25 @@ public class Prologue : MonoBehaviour//-----------------------------------------
 		for (int i = 0; i < Cut.Length; i++) {
 			var _r = new GameObject ();
 			Cut [i] = _r.AddComponent<SpriteRenderer> ();
-			_r.layer=(int)Layer.Prologue;
+			_r.layer=Layer.Prologue;
 			Cut[i].transform.SetParent (Mother);
 		}
 		for (int i = 0; i < Act.Length; i++) {
 			var _r = new GameObject ();
 			Act [i] = _r.AddComponent<SpriteRenderer> ();
-			_r.layer=(int)Layer.Prologue;
+			_r.layer=Layer.Prologue;
 			Act [i].transform.SetParent (Mother);
 		}
 		var s_r = new GameObject ();
 		screen = s_r.AddComponent<SpriteRenderer> ();
-		s_r.layer=(int)Layer.Prologue;
+		s_r.layer=Layer.Prologue;
 		screen.transform.SetParent (Mother);
 		pos.z = 2f; screen.transform.position = pos;
 
 		Cam.Title.enabled = false;
 		Cam.Main.enabled = true;
 		// Limits rendering to the prologue objects until FadeOut switches the mask back.
-		Cam.Main.cullingMask = 1 << (int)Layer.Prologue;
+		Cam.Main.cullingMask = 1 << Layer.Prologue;
 
 		IO.Cam=Cam.Main;
 
@@ -1624,7 +1624,7 @@ public class Prologue : MonoBehaviour//-----------------------------------------
 
 			// Returns the main camera to the main layer only. After this, prologue sprites on the
 			// Prologue layer are no longer rendered.
-			Cam.Main.cullingMask=1<<(int)Layer.Main;
+			Cam.Main.cullingMask=1<<Layer.Main;
 			isDone = true; ;
 		}
 	}

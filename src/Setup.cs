@@ -24,7 +24,7 @@ class Setup {
 			Main.Body_Title	= new GameObject();
 			// The title body's layer is copied to every child made through Set(ref SR, Sprite, ref
 			// Body). This keeps all title sprites on the layer that Cam.Title draws.
-			Main.Body_Title.layer = (int)Layer.Title;
+			Main.Body_Title.layer = Layer.Title;
 			
 			//Sound
 			Set(ref Main.SFX_DingDong,	Main.Body_Title, Res.SFX_DingDong);
@@ -121,15 +121,15 @@ class Setup {
 			Init_Settings = true;
 		}
 		
-		// Casting both sides to int compares the raw layer index from the camera's GameObject with
-		// the Layer enum.
-		if ((int)layer == (int)Layer.Title) {
+		// Casting the mask to int compares the raw layer index from the camera's GameObject with
+		// the Layer constant.
+		if ((int)layer == Layer.Title) {
 			// Over the title, the colliders underneath are turned off while the dialog is open so
 			// taps cannot reach them. They come back when it closes.
 			Main.Button_Settings.GetComponent<PolygonCollider2D>().enabled = !Show;
 			Main.Button_MoreGames.GetComponent<PolygonCollider2D>().enabled = !Show;
 		}
-		else if ((int)layer == (int)Layer.Main) {
+		else if ((int)layer == Layer.Main) {
 			// Over the main room, every room collider is switched off as a group.
 			Game_Collider (!Show);
 		}
@@ -540,7 +540,7 @@ class Setup {
 	public static void Star(bool Show) {
 		Color c = Color.white;
 
-		Main.screen_black.gameObject.layer							= (int)Layer.Main;
+		Main.screen_black.gameObject.layer							= Layer.Main;
 		// The overlay's z is what decides dimming. At 0 it covers the room, and at 9.1 it sits
 		// behind everything except the background.
 		if (Show)	Main.screen_black.transform.position			= Vector3.zero;
@@ -555,7 +555,7 @@ class Setup {
 
 		Main.Dialog.transform.position								= new Vector3(0.0f, 0.0f, -1.0f);
 		Main.Dialog.size											= new Vector2(5.5f, 6.0f);
-		Main.Dialog.gameObject.layer								= (int)Layer.Main;
+		Main.Dialog.gameObject.layer								= Layer.Main;
 		Main.Dialog.enabled											= Show;
 
 		if (Show) {
@@ -603,7 +603,7 @@ class Setup {
 		if (!Init_Shop) {
 			// Shop objects live on their own body, which uses the main layer.
 			Main.Body_Shop = new GameObject();
-			Main.Body_Shop.layer = (int)Layer.Main;
+			Main.Body_Shop.layer = Layer.Main;
 
 			Set(ref Main.Shop_BG,	Main.Body_Shop);
 			for (int i=0; i < Main.Shop_Gold.Length; ++i) {
@@ -636,7 +636,7 @@ class Setup {
 				Main.Shop_List[i].transform.position				= new Vector3(0.0f, -i*2.1f, 0.0f);
 				Main.Shop_List[i].gameObject.AddComponent<PolygonCollider2D>().autoTiling = true;
 				Main.Shop_List[i].name = "Shop_List_" + i.ToString("D2");
-				Main.Shop_List[i].gameObject.layer					= (int)Layer.Items;
+				Main.Shop_List[i].gameObject.layer					= Layer.Items;
 
 				// A local copy is needed because Set takes the body by ref, and a property value
 				// cannot be passed by ref.
@@ -784,7 +784,7 @@ class Setup {
 		if (!init_Shop_Item) {
 			// The buy dialog is built on the Items layer, so the scrolled items camera draws it.
 			GameObject body					= new GameObject();
-			body.layer						= (int)Layer.Items;
+			body.layer						= Layer.Items;
 			Main.ItemBuy_BG					= body.AddComponent<SpriteRenderer>();
 			Main.ItemBuy_BG.sprite			= Res.Dialog;
 			Main.ItemBuy_BG.drawMode		= SpriteDrawMode.Sliced;
@@ -792,13 +792,13 @@ class Setup {
 			Main.ItemBuy_BG.transform.position	= new Vector3(0.0f, 0.0f, -3.0f);
 			
 			GameObject bodyImg				= new GameObject();
-			bodyImg.layer					= (int)Layer.Items;
+			bodyImg.layer					= Layer.Items;
 			bodyImg.transform.SetParent (body.transform);
 			Main.ItemToBuy					= bodyImg.AddComponent<SpriteRenderer>();
 			Main.ItemToBuy.transform.localPosition = new Vector3(0.0f, 1.2f, -1.0f);
 			
 			GameObject bodyText				= new GameObject();
-			bodyText.layer					= (int)Layer.Items;
+			bodyText.layer					= Layer.Items;
 			bodyText.transform.SetParent (body.transform);
 			bodyText.AddComponent<Canvas>();
 			bodyText.AddComponent<CanvasScaler>().dynamicPixelsPerUnit = 100.0f;
@@ -812,7 +812,7 @@ class Setup {
 			Main.ItemBuy_Text.transform.localPosition = new Vector3(0.0f, 0.0f, -1.0f);
 			
 			GameObject bodyYes				= new GameObject();
-			bodyYes.layer					= (int)Layer.Items;
+			bodyYes.layer					= Layer.Items;
 			bodyYes.transform.SetParent (body.transform);
 			Main.ItemBuy_Yes				= bodyYes.AddComponent<SpriteRenderer>();
 			Main.ItemBuy_Yes.sprite			= Res.Button_Yes;
@@ -822,7 +822,7 @@ class Setup {
 			Main.ItemBuy_Yes.name			= "Yes";
 			
 			GameObject bodyNo				= new GameObject();
-			bodyNo.layer					= (int)Layer.Items;
+			bodyNo.layer					= Layer.Items;
 			bodyNo.transform.SetParent (body.transform);
 			Main.ItemBuy_No					= bodyNo.AddComponent<SpriteRenderer>();
 			Main.ItemBuy_No.sprite			= Res.Button_No;
@@ -880,7 +880,7 @@ class Setup {
 
 			for (int i=0; i < Main.Quest_List.Length; ++i) {
 				Set(ref Main.Quest_List[i],		Res.Quest_List);
-				Main.Quest_List[i].gameObject.layer				= (int)Layer.Quest;
+				Main.Quest_List[i].gameObject.layer				= Layer.Quest;
 				// Rows are spaced 1.6 down on the Quest layer, which is drawn by Cam.Quest.
 				Main.Quest_List[i].transform.position			= new Vector3(0.0f, i*-1.6f, -2.0f);
 				Main.Quest_List[i].gameObject.AddComponent<PolygonCollider2D>().autoTiling = true;
@@ -890,24 +890,24 @@ class Setup {
 				Main.Quest_Title[i].alignment = TextAnchor.UpperLeft;
 				Main.Quest_Title[i].transform.SetParent(Main.Quest_List[i].transform);
 				Main.Quest_Title[i].transform.localPosition		= new Vector3(0.0f,  0.15f, -0.1f);
-				Main.Quest_Title[i].gameObject.layer			= (int)Layer.Quest;
+				Main.Quest_Title[i].gameObject.layer			= Layer.Quest;
 				Set(ref Main.Quest_Desc[i],		new Vector3(0.3f, 0.3f, 1.0f), new Vector2(10.0f, 3.0f));
 				Main.Quest_Desc[i].alignment = TextAnchor.UpperLeft;
 				Main.Quest_Desc[i].transform.SetParent(Main.Quest_List[i].transform);
 				Main.Quest_Desc[i].transform.localPosition		= new Vector3(-0.35f, -0.35f, -0.1f);
-				Main.Quest_Desc[i].gameObject.layer				= (int)Layer.Quest;
+				Main.Quest_Desc[i].gameObject.layer				= Layer.Quest;
 				Set(ref Main.Quest_Reward[i]);
 				Main.Quest_Reward[i].transform.SetParent(Main.Quest_List[i].transform);
 				Main.Quest_Reward[i].transform.localPosition	= new Vector3(1.5f,  0.0f, -0.1f);
-				Main.Quest_Reward[i].gameObject.layer			= (int)Layer.Quest;
+				Main.Quest_Reward[i].gameObject.layer			= Layer.Quest;
 				Set(ref Main.Quest_Lock[i]);
 				Main.Quest_Lock[i].transform.SetParent(Main.Quest_List[i].transform);
 				Main.Quest_Lock[i].transform.localPosition		= new Vector3(1.5f,  0.0f, -0.2f);
-				Main.Quest_Lock[i].gameObject.layer				= (int)Layer.Quest;
+				Main.Quest_Lock[i].gameObject.layer				= Layer.Quest;
 				Set(ref Main.Quest_Amount[i],	new Vector3(0.3f, 0.3f, 1.0f), new Vector2(2.0f, 2.0f));
 				Main.Quest_Amount[i].transform.SetParent(Main.Quest_List[i].transform);
 				Main.Quest_Amount[i].transform.localPosition	= new Vector3(1.5f,  -0.45f, -0.1f);
-				Main.Quest_Amount[i].gameObject.layer			= (int)Layer.Quest;
+				Main.Quest_Amount[i].gameObject.layer			= Layer.Quest;
 
 				Main.Quest_Noti_Anchor[i]	= new GameObject();
 				Main.Quest_Noti_Anchor[i].transform.SetParent(Main.Quest_List[i].transform);
@@ -916,7 +916,7 @@ class Setup {
 				Main.Quest_Notification[i].transform.SetParent (Main.Quest_Noti_Anchor[i].transform);
 				Main.Quest_Notification[i].transform.localPosition = new Vector3(Res.Notification.texture.width/Res.Notification.pixelsPerUnit*0.5f, 
 																				 Res.Notification.texture.height/Res.Notification.pixelsPerUnit*0.5f, -0.1f);
-				Main.Quest_Notification[i].gameObject.layer		= (int)Layer.Quest;
+				Main.Quest_Notification[i].gameObject.layer		= Layer.Quest;
 			}
 
 			Init_Quest = true;
@@ -1031,7 +1031,7 @@ class Setup {
 	public static void Show_Teo(bool Show) {
 		Color c = Color.white;
 
-		Main.screen_black.gameObject.layer							= (int)Layer.Main;
+		Main.screen_black.gameObject.layer							= Layer.Main;
 		if (Show)	Main.screen_black.transform.position			= Vector3.zero;
 		else		Main.screen_black.transform.position			= new Vector3(0.0f, 0.0f, 9.1f);
 		Main.screen_black.transform.localScale						= new Vector3(10.0f, 10.0f, 1.0f);
@@ -1044,7 +1044,7 @@ class Setup {
 
 		Main.Dialog.transform.position								= new Vector3(0.0f, 0.0f, -1.0f);
 		Main.Dialog.size											= new Vector2(5.5f, 6.0f);
-		Main.Dialog.gameObject.layer								= (int)Layer.Main;
+		Main.Dialog.gameObject.layer								= Layer.Main;
 		Main.Dialog.enabled											= Show;
 
 		if (Show) {
@@ -1059,7 +1059,7 @@ class Setup {
 			Main.Dialog_Text.transform.position						= new Vector3(0.0f, -1.5f, -1.1f);
 			Main.Dialog_Text.rectTransform.localScale				= new Vector3(0.3f, 0.3f, 1.0f);
 			Main.Dialog_Text.rectTransform.sizeDelta				= new Vector2(16.0f, 10.0f);
-			Main.Dialog_Text.gameObject.layer						= (int)Layer.Main;
+			Main.Dialog_Text.gameObject.layer						= Layer.Main;
 			Main.Dialog_Text.enabled								= true;
 			Main.Dialog_Text.text	= "<size=2>" + TextData.Teo_Class[User.Teo_Class, User.Language]+ " " 
 										+ User.Teo_Name + "</size>\n\n" 
@@ -1103,12 +1103,12 @@ class Setup {
 		
 		Main.Dialog.transform.position								= new Vector3(0.0f, -2.7f, -1.0f);
 		Main.Dialog.size											= new Vector2(5.2f, 4.3f);
-		Main.Dialog.gameObject.layer								= (int)Layer.Main;
+		Main.Dialog.gameObject.layer								= Layer.Main;
 		Main.Dialog.enabled											= Show;
 		Main.Dialog_Text.transform.position							= new Vector3(0.0f, -1.5f, -1.1f);
 		Main.Dialog_Text.rectTransform.localScale					= new Vector3(0.4f, 0.4f, 1.0f);
 		Main.Dialog_Text.rectTransform.sizeDelta					= new Vector2(11.0f, 1.0f);
-		Main.Dialog_Text.gameObject.layer							= (int)Layer.Main;
+		Main.Dialog_Text.gameObject.layer							= Layer.Main;
 		Main.Dialog_Text.enabled									= Show;
 		if (Show)	Main.Dialog_Text.text = TextData.Proceed[User.Language];
 		else		Main.Dialog_Text.text = string.Empty;
@@ -1124,7 +1124,7 @@ class Setup {
 	public static void Anim(bool Show) {
 		Color c = Color.white;
 		
-		Main.screen_black.gameObject.layer							= (int)Layer.Main;
+		Main.screen_black.gameObject.layer							= Layer.Main;
 		if (Show)	Main.screen_black.transform.position			= Vector3.zero;
 		else		Main.screen_black.transform.position			= new Vector3(0.0f, 0.0f, 9.1f);
 		Main.screen_black.transform.localScale						= new Vector3(10.0f, 10.0f, 1.0f);
@@ -1224,7 +1224,7 @@ class Setup {
 	public static void Ending(bool Show) {
 		if (!init_Ending) {
 			GameObject body			= new GameObject();
-			body.layer				= (int)Layer.Main;
+			body.layer				= Layer.Main;
 			Main.BG_Gallery			= body.AddComponent<SpriteRenderer>();
 			Main.BG_Gallery.sprite	= Res.BG_Gallery;
 			Main.BG_Gallery.drawMode= SpriteDrawMode.Tiled;
@@ -1233,14 +1233,14 @@ class Setup {
 			// named "Ending_" plus a two-digit index.
 			for (int i=0; i < Main.Ending_Card.Length; ++i) {
 				GameObject body1		= new GameObject();
-				body1.layer				= (int)Layer.Cards;
+				body1.layer				= Layer.Cards;
 				Main.Ending_Card[i]		= body1.AddComponent<SpriteRenderer>();
 				Main.Ending_Card[i].sprite	= Res.Card;
 				body1.AddComponent<BoxCollider2D>().autoTiling = true;
 				body1.name = "Ending_" + i.ToString("D2");
 				
 				GameObject body2		= new GameObject();
-				body2.layer				= (int)Layer.Cards;
+				body2.layer				= Layer.Cards;
 				body2.transform.SetParent(body1.transform);
 				// sortingOrder 2 draws the title canvas above its card sprite.
 				body2.AddComponent<Canvas>().sortingOrder = 2;
@@ -1264,8 +1264,8 @@ class Setup {
 		Main.BG_Gallery.transform.position				= new Vector3(0.0f, 0.0f, -9.0f);
 		// The background takes the title or main layer depending on where the gallery was opened
 		// from, so that screen's camera draws it behind the cards.
-		if (Main.phase == PhaseType.Title_Settings)	Main.BG_Gallery.gameObject.layer = (int)Layer.Title;
-		else										Main.BG_Gallery.gameObject.layer = (int)Layer.Main;
+		if (Main.phase == PhaseType.Title_Settings)	Main.BG_Gallery.gameObject.layer = Layer.Title;
+		else										Main.BG_Gallery.gameObject.layer = Layer.Main;
 
 		if (Show) {
 			for (int i=0; i < Main.Ending_Card.Length; ++i) {
@@ -1315,13 +1315,13 @@ class Setup {
 		// before they are called.
 		Set_Core(ref SR, ref Main.Body_Game);
 		SR.sprite			= SP;
-		SR.gameObject.layer	= (int)Layer.Main;
+		SR.gameObject.layer	= Layer.Main;
 		SR.transform.position	= pos;
 	}
 	public static void Set(ref SpriteRenderer SR, Sprite SP) {
 		Set_Core(ref SR, ref Main.Body_Game);
 		SR.sprite			= SP;
-		SR.gameObject.layer	= (int)Layer.Main;
+		SR.gameObject.layer	= Layer.Main;
 	}
 	public static void Set(ref SpriteRenderer SR, GameObject Body, Vector3 pos) {
 		Set_Core(ref SR, ref Body);
@@ -1334,12 +1334,12 @@ class Setup {
 	}
 	public static void Set(ref SpriteRenderer SR, Vector3 pos) {
 		Set_Core(ref SR, ref Main.Body_Game);
-		SR.gameObject.layer	= (int)Layer.Main;
+		SR.gameObject.layer	= Layer.Main;
 		SR.transform.position	= pos;
 	}
 	public static void Set(ref SpriteRenderer SR) {
 		Set_Core(ref SR, ref Main.Body_Game);
-		SR.gameObject.layer	= (int)Layer.Main;
+		SR.gameObject.layer	= Layer.Main;
 	}
 	public static void Set_Core(ref SpriteRenderer SR, ref GameObject Body) {
 		GameObject body			= new GameObject();
@@ -1380,13 +1380,13 @@ class Setup {
 	}
 	public static void Set(ref Text TXT, Vector3 scale, Vector2 size) {
 		Set_Core(ref TXT);
-		TXT.gameObject.layer		= (int)Layer.Main;
+		TXT.gameObject.layer		= Layer.Main;
 		TXT.transform.localScale	= scale;
 		TXT.GetComponent<RectTransform>().sizeDelta = size;
 	}
 	public static void Set(ref Text TXT) {
 		Set_Core(ref TXT);
-		TXT.gameObject.layer		= (int)Layer.Main;
+		TXT.gameObject.layer		= Layer.Main;
 	}
 	/// <summary>
 	/// Each text gets its own world-space canvas under Body_Game. The body is at half scale, font
