@@ -452,12 +452,12 @@ class ActAnimation : MonoBehaviour
             // to 12. Anim_Sprite holds 15, the largest count in AnimInfo.
             for (int i = 0; i < 5; i++)
             {
-                Anim_Sprite[i] = Resources.Load<Sprite>("Images/Action/action_" + ActNo.ToString("D2") + "_" + i.ToString("D1")); ;
+                Anim_Sprite[i] = Resources.Load<Sprite>("Images/Action/action_" + ActNo.ToString("D2") + "_" + i.ToString("D1"));
             }
             // 単独画像
             for (int i = 5; i < 13; i++)
             {
-                Anim_Sprite[i] = Resources.Load<Sprite>("Images/Action/action_" + ActNo.ToString("D2") + "b_" + i.ToString("D1")); ;
+                Anim_Sprite[i] = Resources.Load<Sprite>("Images/Action/action_" + ActNo.ToString("D2") + "b_" + i.ToString("D1"));
             }
         }
         else
@@ -465,7 +465,7 @@ class ActAnimation : MonoBehaviour
             // 画像ロード
             for (int i = 0; i < AnimInfo[ActNo]; i++)
             {
-                Anim_Sprite[i] = Resources.Load<Sprite>("Images/Action/action_" + ActNo.ToString("D2") + "_" + i.ToString("D1")); ;
+                Anim_Sprite[i] = Resources.Load<Sprite>("Images/Action/action_" + ActNo.ToString("D2") + "_" + i.ToString("D1"));
             }
         }
     }
@@ -910,7 +910,7 @@ class ActAnimation : MonoBehaviour
                 {
                     // 17 frames at 0.02 s cycle through sprites 5 to 12, starting at 6 when phase
                     // is 9.
-                    SpriteNo = (((phase + 7) % 8)) + 5;
+                    SpriteNo = ((phase + 7) % 8) + 5;
                     timer = 0.02f;
                     phase++;
                 }

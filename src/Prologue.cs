@@ -946,7 +946,7 @@ public class Prologue : MonoBehaviour//-----------------------------------------
 		{
 			//保持全显
 			_color[0].a = 1f;
-			Cut[0].color = _color[0];;
+			Cut[0].color = _color[0];
 		}
 		else
 		{
@@ -1625,7 +1625,7 @@ public class Prologue : MonoBehaviour//-----------------------------------------
 			// Returns the main camera to the main layer only. After this, prologue sprites on the
 			// Prologue layer are no longer rendered.
 			Cam.Main.cullingMask=1<<Layer.Main;
-			isDone = true; ;
+			isDone = true;
 		}
 	}
 }

@@ -1205,7 +1205,7 @@ class Setup {
 			}
 			else {
 				for (int i=0; i < User.Teo_Ending.Length; ++i) {
-					if (User.Teo_Ending[i] != false) {
+					if (User.Teo_Ending[i]) {
 						ActAnimation.Skip.enabled				= true;
 						ActAnimation.Skip.gameObject.GetComponent<BoxCollider2D>().enabled	= true;
 					}
@@ -1271,7 +1271,7 @@ class Setup {
 			for (int i=0; i < Main.Ending_Card.Length; ++i) {
 				// User.Teo_Ending, Res.Ending and the TextData.Ending_Title rows need an entry for
 				// every card index.
-				if (User.Teo_Ending[i] != false) {
+				if (User.Teo_Ending[i]) {
 					Main.Ending_Card[i].sprite			= Res.Ending[i];
 					Main.Ending_Title[i].text			= TextData.Ending_Title[i,User.Language];
 				}
