@@ -68,12 +68,12 @@ class ActAnimation : MonoBehaviour
                 Main.SFX_GetCoin.time = 0;
                 Main.SFX_GetCoin.Play();
 
-                int item5 = 1;
+                int coins = 1;
                 if (User.Item[4] == 3)
                 {
-                    item5 *= 2;
+                    coins *= 2;
                 }
-                User.Gold(item5);
+                User.Gold(coins);
             }
         }
 

@@ -71,8 +71,8 @@ public class Credits : MonoBehaviour
 		Main.Credits = this;
 		Layer = LayerMask.NameToLayer("Credits");
 
-		GameObject MainCamera = new GameObject();
-		Cam = MainCamera.AddComponent<Camera>();
+		GameObject CAMERA = new GameObject();
+		Cam = CAMERA.AddComponent<Camera>();
 		Cam.transform.SetParent(gameObject.transform);
 		Cam.transform.position = new Vector3(0, 0.7f, -10);
 		Cam.depth = 10;

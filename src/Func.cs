@@ -197,9 +197,7 @@ internal class Func : MonoBehaviour
 				Main.Speak_Text.text = TextData.TeoSpeak[User.Teo_Class,Random.Range(0,TextData.TeoSpeak.GetLength(1)),User.Language];
 				// #NAME# in a line is replaced by the pet's name.
 				if (Main.Speak_Text.text.Contains("#NAME#")) {
-					string Speak_String = Main.Speak_Text.text;
-					Speak_String = Speak_String.Replace("#NAME#",User.Teo_Name);
-					Main.Speak_Text.text = Speak_String;
+					Main.Speak_Text.text = Main.Speak_Text.text.Replace("#NAME#",User.Teo_Name);
 				}
 			} else {
 				Main.Teo_isSpeaking = false;
@@ -536,28 +534,28 @@ internal class Func : MonoBehaviour
 				}
 			}
 		}
-		int Phase;
+		int Stage;
 		// Stage: class 0 is first, classes 1..6 are second, 7 and above are third.
 		if (User.Teo_Class == 0) {
-			Phase = 0;
+			Stage = 0;
 		} else if (User.Teo_Class < 7) {
-			Phase = 1;
+			Stage = 1;
 		} else {
-			Phase = 2;
+			Stage = 2;
 		}
 		if (User.Moon_Phase < 3) {
-			Phase--;
+			Stage--;
 		}
-		if (Phase < 0) {
+		if (Stage < 0) {
 			return;
 		}
 		// Thresholds for stage three. The > tests mean 250, 350 and 500 are the lowest passing
 		// values, while the < tests on 100 allow at most 99.
-		int Founding_idle = 100;
-		int E_idle = 249;
-		int Low_E_idle = 349;
-		int low_idle = 499;
-		switch (Phase) {
+		int Limit_Low = 100;
+		int Limit_Mid = 249;
+		int Limit_High = 349;
+		int Limit_Top = 499;
+		switch (Stage) {
 		case 0:
 			// Stage one: if the top stat is below 150 the class is 6. Otherwise the top stat alone
 			// picks the class.
@@ -697,18 +695,18 @@ internal class Func : MonoBehaviour
 				break;
 			case 8:
 				// Unlike the other branches, this one passes at exactly 499 because it uses >=.
-				if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] >= low_idle && User.Teo_Param[2] >= low_idle && User.Teo_Param[3] >= low_idle && User.Teo_Param[4] >= low_idle) {
+				if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] >= Limit_Top && User.Teo_Param[2] >= Limit_Top && User.Teo_Param[3] >= Limit_Top && User.Teo_Param[4] >= Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 51;
 				} else if (User.Teo_Param[1] > User.Teo_Param[2] && User.Teo_Param[1] > User.Teo_Param[3] && User.Teo_Param[1] > User.Teo_Param[4]) {
-					if (User.Teo_Param[1] > low_idle && User.Teo_Param[4] > E_idle) {
+					if (User.Teo_Param[1] > Limit_Top && User.Teo_Param[4] > Limit_Mid) {
 						User.Teo_Class = 47;
-					} else if (User.Teo_Param[1] > low_idle) {
+					} else if (User.Teo_Param[1] > Limit_Top) {
 						User.Teo_Class = 48;
-					} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[3] < E_idle) {
+					} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[3] < Limit_Mid) {
 						User.Teo_Class = 45;
-					} else if (User.Teo_Param[2] > Low_E_idle) {
+					} else if (User.Teo_Param[2] > Limit_High) {
 						User.Teo_Class = 33;
 					} else {
 						User.Teo_Class = 32;
@@ -718,32 +716,32 @@ internal class Func : MonoBehaviour
 				}
 				break;
 			case 9:
-				if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 51;
-				} else if (User.Teo_Param[0] > E_idle && User.Teo_Param[1] < E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Mid && User.Teo_Param[1] < Limit_Mid && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 42;
-				} else if (User.Teo_Param[0] < E_idle && User.Teo_Param[3] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] < Limit_Mid && User.Teo_Param[3] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 41;
-				} else if (User.Teo_Param[2] > User.Teo_Param[1] && User.Teo_Param[2] > E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[2] > User.Teo_Param[1] && User.Teo_Param[2] > Limit_Mid && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 39;
-				} else if (User.Teo_Param[1] > E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_Mid && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 38;
 				} else {
 					User.Teo_Class = 37;
 				}
 				break;
 			case 10:
-				if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 51;
-				} else if (User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 36;
-				} else if (User.Teo_Param[2] > Low_E_idle) {
+				} else if (User.Teo_Param[2] > Limit_High) {
 					User.Teo_Class = 35;
-				} else if (User.Teo_Param[1] > E_idle && User.Teo_Param[2] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_Mid && User.Teo_Param[2] > Limit_High) {
 					User.Teo_Class = 33;
 				} else {
 					User.Teo_Class = 34;
@@ -756,27 +754,27 @@ internal class Func : MonoBehaviour
 				// 55 needs every stat at the 666 maximum.
 				if (User.Teo_Param[0] == 666 && User.Teo_Param[1] == 666 && User.Teo_Param[2] == 666 && User.Teo_Param[3] == 666 && User.Teo_Param[4] == 666) {
 					User.Teo_Class = 55;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 52;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 50;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 51;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > Low_E_idle && User.Teo_Param[3] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_High && User.Teo_Param[3] > Limit_High) {
 					User.Teo_Class = 49;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[4] > E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[4] > Limit_Mid) {
 					User.Teo_Class = 47;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > low_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_Top) {
 					User.Teo_Class = 46;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[3] < E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[3] < Limit_Mid) {
 					User.Teo_Class = 45;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_Mid && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 44;
-				} else if (User.Teo_Param[1] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High) {
 					User.Teo_Class = 32;
-				} else if (User.Teo_Param[0] > E_idle && User.Teo_Param[1] > E_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Mid && User.Teo_Param[1] > Limit_Mid && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 28;
 				} else {
 					User.Teo_Class = 22;
@@ -785,23 +783,23 @@ internal class Func : MonoBehaviour
 			case 13:
 				if (User.Teo_Param[0] == 666 && User.Teo_Param[1] == 666 && User.Teo_Param[2] == 666 && User.Teo_Param[3] == 666 && User.Teo_Param[4] == 666) {
 					User.Teo_Class = 55;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 52;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > Low_E_idle && User.Teo_Param[3] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_High && User.Teo_Param[3] > Limit_High) {
 					User.Teo_Class = 49;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[3] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[3] > Limit_High) {
 					User.Teo_Class = 40;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[3] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[3] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 43;
-				} else if (User.Teo_Param[0] > E_idle && User.Teo_Param[3] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Mid && User.Teo_Param[3] > Limit_High) {
 					User.Teo_Class = 29;
-				} else if (User.Teo_Param[0] > E_idle && User.Teo_Param[1] > E_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Mid && User.Teo_Param[1] > Limit_Mid && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 28;
-				} else if (User.Teo_Param[0] > E_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Mid && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 26;
-				} else if (User.Teo_Param[0] > Founding_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Low && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 21;
 				} else {
 					User.Teo_Class = 30;
@@ -810,23 +808,23 @@ internal class Func : MonoBehaviour
 			case 14:
 				if (User.Teo_Param[0] == 666 && User.Teo_Param[1] == 666 && User.Teo_Param[2] == 666 && User.Teo_Param[3] == 666 && User.Teo_Param[4] == 666) {
 					User.Teo_Class = 55;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 52;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 50;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 51;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[3] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[3] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 43;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_Mid && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 44;
-				} else if (User.Teo_Param[1] < E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] < Limit_Mid && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 42;
-				} else if (User.Teo_Param[2] > User.Teo_Param[1] && User.Teo_Param[2] > E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[2] > User.Teo_Param[1] && User.Teo_Param[2] > Limit_Mid && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 39;
-				} else if (User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 37;
 				} else {
 					User.Teo_Class = 31;
@@ -835,17 +833,17 @@ internal class Func : MonoBehaviour
 			case 15:
 				if (User.Teo_Param[0] == 666 && User.Teo_Param[1] == 666 && User.Teo_Param[2] == 666 && User.Teo_Param[3] == 666 && User.Teo_Param[4] == 666) {
 					User.Teo_Class = 55;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 52;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 50;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 51;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[3] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[3] > Limit_High) {
 					User.Teo_Class = 40;
-				} else if (User.Teo_Param[2] > Low_E_idle) {
+				} else if (User.Teo_Param[2] > Limit_High) {
 					User.Teo_Class = 35;
 				} else {
 					User.Teo_Class = 34;
@@ -854,21 +852,21 @@ internal class Func : MonoBehaviour
 			case 16:
 				if (User.Teo_Param[0] == 666 && User.Teo_Param[1] == 666 && User.Teo_Param[2] == 666 && User.Teo_Param[3] == 666 && User.Teo_Param[4] == 666) {
 					User.Teo_Class = 55;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 52;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > Low_E_idle && User.Teo_Param[3] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_High && User.Teo_Param[3] > Limit_High) {
 					User.Teo_Class = 49;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[4] > E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[4] > Limit_Mid) {
 					User.Teo_Class = 47;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 25;
-				} else if (User.Teo_Param[0] > E_idle && User.Teo_Param[1] > E_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Mid && User.Teo_Param[1] > Limit_Mid && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 28;
-				} else if (User.Teo_Param[1] > E_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[1] > Limit_Mid && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 27;
-				} else if (User.Teo_Param[0] < E_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] < Limit_Mid && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 23;
 				} else {
 					User.Teo_Class = 22;
@@ -877,25 +875,25 @@ internal class Func : MonoBehaviour
 			case 17:
 				if (User.Teo_Param[0] == 666 && User.Teo_Param[1] == 666 && User.Teo_Param[2] == 666 && User.Teo_Param[3] == 666 && User.Teo_Param[4] == 666) {
 					User.Teo_Class = 55;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 52;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 50;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 51;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[4] > E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[4] > Limit_Mid) {
 					User.Teo_Class = 47;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[1] > low_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[1] > Limit_Top) {
 					User.Teo_Class = 46;
-				} else if (User.Teo_Param[1] > low_idle) {
+				} else if (User.Teo_Param[1] > Limit_Top) {
 					User.Teo_Class = 48;
-				} else if (User.Teo_Param[1] > Low_E_idle && User.Teo_Param[3] < E_idle) {
+				} else if (User.Teo_Param[1] > Limit_High && User.Teo_Param[3] < Limit_Mid) {
 					User.Teo_Class = 45;
-				} else if (User.Teo_Param[2] > Low_E_idle && User.Teo_Param[3] > Low_E_idle) {
+				} else if (User.Teo_Param[2] > Limit_High && User.Teo_Param[3] > Limit_High) {
 					User.Teo_Class = 33;
-				} else if (User.Teo_Param[0] > E_idle && User.Teo_Param[1] > E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Mid && User.Teo_Param[1] > Limit_Mid) {
 					User.Teo_Class = 22;
 				} else {
 					User.Teo_Class = 32;
@@ -904,19 +902,19 @@ internal class Func : MonoBehaviour
 			case 18:
 				if (User.Teo_Param[0] == 666 && User.Teo_Param[1] == 666 && User.Teo_Param[2] == 666 && User.Teo_Param[3] == 666 && User.Teo_Param[4] == 666) {
 					User.Teo_Class = 55;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 52;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[3] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[3] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 43;
-				} else if (User.Teo_Param[0] < E_idle && User.Teo_Param[3] > Low_E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[0] < Limit_Mid && User.Teo_Param[3] > Limit_High && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 41;
-				} else if (User.Teo_Param[1] < E_idle && User.Teo_Param[4] > Low_E_idle) {
+				} else if (User.Teo_Param[1] < Limit_Mid && User.Teo_Param[4] > Limit_High) {
 					User.Teo_Class = 42;
-				} else if (User.Teo_Param[0] > E_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Mid && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 26;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 25;
 				} else {
 					User.Teo_Class = 23;
@@ -925,17 +923,17 @@ internal class Func : MonoBehaviour
 			case 19:
 				if (User.Teo_Param[0] == 666 && User.Teo_Param[1] == 666 && User.Teo_Param[2] == 666 && User.Teo_Param[3] == 666 && User.Teo_Param[4] == 666) {
 					User.Teo_Class = 55;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 53;
-				} else if (User.Teo_Param[1] > low_idle && User.Teo_Param[2] > low_idle && User.Teo_Param[3] > low_idle && User.Teo_Param[4] > low_idle) {
+				} else if (User.Teo_Param[1] > Limit_Top && User.Teo_Param[2] > Limit_Top && User.Teo_Param[3] > Limit_Top && User.Teo_Param[4] > Limit_Top) {
 					User.Teo_Class = 52;
-				} else if (User.Teo_Param[0] > Low_E_idle && User.Teo_Param[2] > Low_E_idle && User.Teo_Param[3] > Low_E_idle) {
+				} else if (User.Teo_Param[0] > Limit_High && User.Teo_Param[2] > Limit_High && User.Teo_Param[3] > Limit_High) {
 					User.Teo_Class = 40;
-				} else if (User.Teo_Param[2] > Low_E_idle) {
+				} else if (User.Teo_Param[2] > Limit_High) {
 					User.Teo_Class = 35;
-				} else if (User.Teo_Param[0] > E_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] > Limit_Mid && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 26;
-				} else if (User.Teo_Param[0] < Founding_idle && User.Teo_Param[3] > E_idle) {
+				} else if (User.Teo_Param[0] < Limit_Low && User.Teo_Param[3] > Limit_Mid) {
 					User.Teo_Class = 25;
 				} else {
 					User.Teo_Class = 24;

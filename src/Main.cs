@@ -113,7 +113,7 @@ public class Main : MonoBehaviour {
     public static Credits                  Credits;
     public static float MsgTimer = 0f;
     public static string MsgText = string.Empty;
-    private UnityEngine.UI.Text SampleTextGenerator;
+    private UnityEngine.UI.Text SampleText;
     void Start()
     {
         phase = PhaseType.Init;
@@ -122,11 +122,11 @@ public class Main : MonoBehaviour {
         sampleTextGameObject.AddComponent<Canvas>();
         CanvasScaler scaler = sampleTextGameObject.AddComponent<CanvasScaler>();
         scaler.dynamicPixelsPerUnit = 100;
-        SampleTextGenerator = sampleTextGameObject.AddComponent<UnityEngine.UI.Text>();
-        SampleTextGenerator.font = Res.SysFont;
-        SampleTextGenerator.fontSize = 2;
-        SampleTextGenerator.alignment = TextAnchor.MiddleCenter;
-        SampleTextGenerator.transform.localScale = new Vector3(0.13f, 0.13f, 1f);
+        SampleText = sampleTextGameObject.AddComponent<UnityEngine.UI.Text>();
+        SampleText.font = Res.SysFont;
+        SampleText.fontSize = 2;
+        SampleText.alignment = TextAnchor.MiddleCenter;
+        SampleText.transform.localScale = new Vector3(0.13f, 0.13f, 1f);
 
     }
 
@@ -138,16 +138,13 @@ public class Main : MonoBehaviour {
             if (Event.current.type == EventType.Repaint) MsgTimer -= Time.deltaTime;
 
             TextGenerator tGen = new TextGenerator();
-            TextGenerationSettings genSettings;
-            genSettings = new TextGenerationSettings();
-
-            genSettings = SampleTextGenerator.GetGenerationSettings(SampleTextGenerator.rectTransform.rect.size);
+            TextGenerationSettings genSettings = SampleText.GetGenerationSettings(SampleText.rectTransform.rect.size);
 
             float fontSize = Screen.height * 0.5f / Cam.Main.orthographicSize / 4;
 
             float frame = fontSize * 0.1f;
-            float wid = (tGen.GetPreferredWidth(MsgText, genSettings) / genSettings.scaleFactor) * SampleTextGenerator.rectTransform.localScale.x * (Screen.height * 0.5f / Cam.Main.orthographicSize) + fontSize;
-            float hei = tGen.GetPreferredHeight(MsgText, genSettings) / genSettings.scaleFactor * SampleTextGenerator.rectTransform.localScale.y * (Screen.height * 0.5f / Cam.Main.orthographicSize) + fontSize;
+            float wid = (tGen.GetPreferredWidth(MsgText, genSettings) / genSettings.scaleFactor) * SampleText.rectTransform.localScale.x * (Screen.height * 0.5f / Cam.Main.orthographicSize) + fontSize;
+            float hei = tGen.GetPreferredHeight(MsgText, genSettings) / genSettings.scaleFactor * SampleText.rectTransform.localScale.y * (Screen.height * 0.5f / Cam.Main.orthographicSize) + fontSize;
 
 
             float posx = (Screen.width - wid) * 0.5f;

@@ -1232,20 +1232,20 @@ class Setup {
 			// Cards are on the Cards layer, so only Cam.Cards draws them. Each has a box collider
 			// named "Ending_" plus a two-digit index.
 			for (int i=0; i < Main.Ending_Card.Length; ++i) {
-				GameObject body1		= new GameObject();
-				body1.layer				= Layer.Cards;
-				Main.Ending_Card[i]		= body1.AddComponent<SpriteRenderer>();
+				GameObject bodyCard		= new GameObject();
+				bodyCard.layer			= Layer.Cards;
+				Main.Ending_Card[i]		= bodyCard.AddComponent<SpriteRenderer>();
 				Main.Ending_Card[i].sprite	= Res.Card;
-				body1.AddComponent<BoxCollider2D>().autoTiling = true;
-				body1.name = "Ending_" + i.ToString("D2");
+				bodyCard.AddComponent<BoxCollider2D>().autoTiling = true;
+				bodyCard.name = "Ending_" + i.ToString("D2");
 				
-				GameObject body2		= new GameObject();
-				body2.layer				= Layer.Cards;
-				body2.transform.SetParent(body1.transform);
+				GameObject bodyTitle	= new GameObject();
+				bodyTitle.layer			= Layer.Cards;
+				bodyTitle.transform.SetParent(bodyCard.transform);
 				// sortingOrder 2 draws the title canvas above its card sprite.
-				body2.AddComponent<Canvas>().sortingOrder = 2;
-				body2.AddComponent<CanvasScaler>().dynamicPixelsPerUnit = 100.0f;
-				Main.Ending_Title[i]	= body2.AddComponent<Text>();
+				bodyTitle.AddComponent<Canvas>().sortingOrder = 2;
+				bodyTitle.AddComponent<CanvasScaler>().dynamicPixelsPerUnit = 100.0f;
+				Main.Ending_Title[i]	= bodyTitle.AddComponent<Text>();
 				Main.Ending_Title[i].font = Res.SysFont;
 				Main.Ending_Title[i].color = Color.black;
 				Main.Ending_Title[i].resizeTextMaxSize = 3;
