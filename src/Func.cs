@@ -56,8 +56,8 @@ internal class Func : MonoBehaviour
 			// Steps of 144 degrees visit the pentagon corners in star order, so consecutive points
 			// join into a pentagram. At 666 the radius is 666/666*144/192 = 0.75. Stats are
 			// floored to 1 so the points never all sit on the centre.
-			star_Pos[i].x = Mathf.Max(User.Teo_Param[i],1)/666.0f*144.0f/192.0f*Mathf.Sin(0.017453292f*(180+144*i));
-			star_Pos[i].y = Mathf.Max(User.Teo_Param[i],1)/666.0f*144.0f/192.0f*Mathf.Cos(0.017453292f*(180+144*i));
+			star_Pos[i].x = Mathf.Max(User.Teo_Param[i],1)/666.0f*144.0f/192.0f*Mathf.Sin(Mathf.Deg2Rad*(180+144*i));
+			star_Pos[i].y = Mathf.Max(User.Teo_Param[i],1)/666.0f*144.0f/192.0f*Mathf.Cos(Mathf.Deg2Rad*(180+144*i));
 		}
 		// The sixth point repeats the first and closes the star, so segment i always runs from
 		// point i to point i+1.
@@ -470,7 +470,7 @@ internal class Func : MonoBehaviour
 			}
 		}
 		// The freed tail entry is reset only while it falls within six entries.
-		if (Main.ScheduleCount < 6) {
+		if (Main.ScheduleCount < Main.C_ScheduleCount) {
 			Main.Schedule[Main.ScheduleCount] = 0;
 		}
 		Main.ScheduleCount--;
@@ -969,7 +969,7 @@ internal class Func : MonoBehaviour
 		int rand;
 		int class_id;
 		
-		for (int i = 6;i < Main.Schedule_Card.Length;i++) {
+		for (int i = Main.C_ScheduleCount;i < Main.Schedule_Card.Length;i++) {
 			rand = Random.Range(0,100);
 			if (i != Main.Schedule_Card.Length-1) {
 				class_id = User.Teo_Class;
@@ -1039,7 +1039,7 @@ internal class Func : MonoBehaviour
 		if (Noti_timer < 0.0f) {
 			Main.Noti_Anchor.transform.eulerAngles = Vector3.zero;
 			if (Setup.Init_Quest) {
-				for (int i = 0;i < 63;i++) {
+				for (int i = 0;i < Quest.Count;i++) {
 					Main.Quest_Noti_Anchor[i].transform.eulerAngles = Vector3.zero;
 				}
 			}
@@ -1049,7 +1049,7 @@ internal class Func : MonoBehaviour
 		} else if (Noti_timer < 0.1f) {
 			Main.Noti_Anchor.transform.eulerAngles = new Vector3(0.0f,0.0f,5.0f);
 			if (Setup.Init_Quest) {
-				for (int i = 0;i < 63;i++) {
+				for (int i = 0;i < Quest.Count;i++) {
 					Main.Quest_Noti_Anchor[i].transform.eulerAngles = new Vector3(0.0f,0.0f,5.0f);
 				}
 			}
@@ -1057,7 +1057,7 @@ internal class Func : MonoBehaviour
 		} else if (Noti_timer < 0.2f) {
 			Main.Noti_Anchor.transform.eulerAngles = new Vector3(0.0f,0.0f,-5.0f);
 			if (Setup.Init_Quest) {
-				for (int i = 0;i < 63;i++) {
+				for (int i = 0;i < Quest.Count;i++) {
 					Main.Quest_Noti_Anchor[i].transform.eulerAngles = new Vector3(0.0f,0.0f,-5.0f);
 				}
 			}
@@ -1065,7 +1065,7 @@ internal class Func : MonoBehaviour
 		} else if (Noti_timer < 0.3f) {
 			Main.Noti_Anchor.transform.eulerAngles = new Vector3(0.0f,0.0f,5.0f);
 			if (Setup.Init_Quest) {
-				for (int i = 0;i < 63;i++) {
+				for (int i = 0;i < Quest.Count;i++) {
 					Main.Quest_Noti_Anchor[i].transform.eulerAngles = new Vector3(0.0f,0.0f,5.0f);
 				}
 			}
@@ -1073,7 +1073,7 @@ internal class Func : MonoBehaviour
 		} else if (Noti_timer < 0.4f) {
 			Main.Noti_Anchor.transform.eulerAngles = new Vector3(0.0f,0.0f,-5.0f);
 			if (Setup.Init_Quest) {
-				for (int i = 0;i < 63;i++) {
+				for (int i = 0;i < Quest.Count;i++) {
 					Main.Quest_Noti_Anchor[i].transform.eulerAngles = new Vector3(0.0f,0.0f,-5.0f);
 				}
 			}

@@ -61,7 +61,7 @@ public class Main : MonoBehaviour {
     public static SpriteRenderer[]         Schedule_Card = new SpriteRenderer[9];
     public static GameObject               Pencil_Anchor;
     public static SpriteRenderer           Pencil;
-    public static int[]                    Schedule = new int[6];
+    public static int[]                    Schedule = new int[C_ScheduleCount];
     public static bool[]                   Card_Selected = new bool[9];
 
     public static int                      ScheduleCount = 0;
@@ -92,14 +92,14 @@ public class Main : MonoBehaviour {
     //Game - Quest
     public static SpriteRenderer           Quest_BG;
     public static UnityEngine.UI.Text      Quest_BG_Title;
-    public static SpriteRenderer[]         Quest_List = new SpriteRenderer[63];
-    public static UnityEngine.UI.Text[]    Quest_Title = new UnityEngine.UI.Text[63];
-    public static UnityEngine.UI.Text[]    Quest_Desc = new UnityEngine.UI.Text[63];
-    public static SpriteRenderer[]         Quest_Reward = new SpriteRenderer[63];
-    public static SpriteRenderer[]         Quest_Lock = new SpriteRenderer[63];
-    public static UnityEngine.UI.Text[]    Quest_Amount = new UnityEngine.UI.Text[63];
-    public static GameObject[]             Quest_Noti_Anchor = new GameObject[63];
-    public static SpriteRenderer[]         Quest_Notification = new SpriteRenderer[63];
+    public static SpriteRenderer[]         Quest_List = new SpriteRenderer[Quest.Count];
+    public static UnityEngine.UI.Text[]    Quest_Title = new UnityEngine.UI.Text[Quest.Count];
+    public static UnityEngine.UI.Text[]    Quest_Desc = new UnityEngine.UI.Text[Quest.Count];
+    public static SpriteRenderer[]         Quest_Reward = new SpriteRenderer[Quest.Count];
+    public static SpriteRenderer[]         Quest_Lock = new SpriteRenderer[Quest.Count];
+    public static UnityEngine.UI.Text[]    Quest_Amount = new UnityEngine.UI.Text[Quest.Count];
+    public static GameObject[]             Quest_Noti_Anchor = new GameObject[Quest.Count];
+    public static SpriteRenderer[]         Quest_Notification = new SpriteRenderer[Quest.Count];
 
 
     //Gallery

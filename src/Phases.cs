@@ -495,8 +495,8 @@ class Phases {
 
 	/// <summary>Cards 6 to 8 grow into place; then the class change shows, if any.</summary>
 	public static void InGame_AddCard() {
-		float scale = Mathf.Min(Main.Schedule_Card[6].transform.localScale.x + Time.deltaTime * 2.0f, 1.0f);
-		for (int i = 6; i < Main.Schedule_Card.Length; i++)
+		float scale = Mathf.Min(Main.Schedule_Card[Main.C_ScheduleCount].transform.localScale.x + Time.deltaTime * 2.0f, 1.0f);
+		for (int i = Main.C_ScheduleCount; i < Main.Schedule_Card.Length; i++)
 			Main.Schedule_Card[i].transform.localScale = new Vector3(scale, scale, 1.0f);
 		if (scale < 1.0f) return;
 		if (Main.Teo_Next.sprite != null)

@@ -22,8 +22,8 @@ class User {
     public static string Teo_Name;
 
     /* Quest Data */
-    public static bool[] QuestComplete = new bool[63];
-    public static bool[] QuestReward = new bool[63];
+    public static bool[] QuestComplete = new bool[Quest.Count];
+    public static bool[] QuestReward = new bool[Quest.Count];
 
     /* Etc Data */
     public static int Moon_Phase = 0;
